@@ -91,3 +91,14 @@ unsafe
 #endregion
 
 }
+
+/**
+This is the job's data block.
+ */
+public unsafe class tag_TUACJob
+{
+	public bool bValid, bDir, bPara1, bPara2, bPara3, bPara4;
+	public uint dwJobType, dwPara1, dwPara2, dwPara3, dwPara4;
+	public sbyte* pName, pLinkFile, pszPara1, pszPara2;
+	public void* pMainItem;
+}
