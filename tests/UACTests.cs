@@ -31,18 +31,27 @@ public unsafe class UACTests
 	public void MenuItemsRunTheirJobs()
 	{
 		string szDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		string szScript = Path.Combine(szDir, "job.sh"), szXml = Path.Combine(szDir, "jobs.xml");
+		string szScript = Path.Combine(szDir, "jöb.sh"), szXml = Path.Combine(szDir, "jobs.xml");
 		Directory.CreateDirectory(szDir);
 		File.WriteAllText(szScript, "#!/bin/sh\ntouch " + szDir + "/ran\n");
 		System.Diagnostics.Process.Start("chmod", "+x " + szScript).WaitForExit();
-		File.WriteAllText(szXml, "<JOBS><JOB NAME=\"Run\" TAG=\"" + szScript + "\"/><JOB NAME=\"None\" TAG=\"\"/></JOBS>");
+		File.WriteAllText(szXml, "<JOBS><JOB NAME=\"Rün\" TAG=\"" + szScript + "\"/><JOB NAME=\"None\" TAG=\"\"/></JOBS>");
 		TUACGrabber grabber = new TUACGrabber();
 		var pMenu = Program.LoadMenu(szXml, &grabber);
-		Assert.Equal("Run", pMenu.Items[0].Text);
+		Assert.Equal("Rün", pMenu.Items[0].Text);
 		pMenu.Items[1].PerformClick();
 		pMenu.Items[0].PerformClick();
 		for (int i = 0; i < 50 && !File.Exists(szDir + "/ran"); i++)
 			Thread.Sleep(100);
 		Assert.True(File.Exists(szDir + "/ran"));
+	}
+
+	[Fact]
+	public void StartsWithNoFile()
+	{
+		var pProc = System.Diagnostics.Process.Start("mono", typeof(Program).Assembly.Location);
+		Thread.Sleep(3000);
+		Assert.False(pProc.HasExited);
+		pProc.Kill();
 	}
 }

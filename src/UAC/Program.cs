@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -18,7 +19,8 @@ public static class Program
 		UACGlobals.g_pLSOwner = &owner;
 		Form pForm = new Form();
 		pForm.Text = "UAC";
-		pForm.ContextMenuStrip = LoadMenu(args[0], &grabber);
+		if (args.Length > 0)
+			pForm.ContextMenuStrip = LoadMenu(args[0], &grabber);
 		Application.Run(pForm);
 	}
 
@@ -54,9 +56,10 @@ public static class Program
 	private static unsafe void CopyString(string szText, sbyte* pBuffer, int dwSize)
 	{
 		int i;
+		byte[] pBytes = Encoding.Default.GetBytes(szText);
 
-		for (i = 0; i < szText.Length && i < dwSize - 1; i++)
-			pBuffer[i] = (sbyte)szText[i];
+		for (i = 0; i < pBytes.Length && i < dwSize - 1; i++)
+			pBuffer[i] = (sbyte)pBytes[i];
 		pBuffer[i] = 0;
 	}
 }
