@@ -28,16 +28,16 @@ public class TUACJob : tag_TUACJob, IDisposable
 {
 
 		this.pName = (sbyte*)UACGlobals.MemAlloc(257) ;
-		 this.pName[0] =  (sbyte)0;
+		 this.pName[0] =  0;
 
 		this.pLinkFile = (sbyte*)UACGlobals.MemAlloc(512) ;
-		 this.pLinkFile[0] =  (sbyte)0;
+		 this.pLinkFile[0] =  0;
 
 		this.pszPara1 = (sbyte*)UACGlobals.MemAlloc(257) ;
-		 this.pszPara1[0] =  (sbyte)0;
+		 this.pszPara1[0] =  0;
 
 		this.pszPara2 = (sbyte*)UACGlobals.MemAlloc(257) ;
-		 this.pszPara2[0] =  (sbyte)0;
+		 this.pszPara2[0] =  0;
 
 		/* now they are all clean */
 		this.pMainItem = null;
