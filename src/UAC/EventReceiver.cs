@@ -22,12 +22,9 @@ internal class EventReceiver
 
 	public unsafe void OnUACContextClick(object Sender, EventArgs e)
 	{
-		TUACJob pJob = null;
-
 		if (m_pMenuItem != null)
 		{
-			pJob = (TUACJob)(m_pMenuItem.Tag);
-			UAC.UAC_Context_OnClick(m_pUACGrabber, pJob);
+			UAC.UAC_Context_OnClick(m_pUACGrabber, (TUACJob)m_pMenuItem.Tag);
 		}
 	}
 }
